@@ -110,13 +110,13 @@ namespace Android.Gms.Maps.Utils.Data
 			}
 		}
 
-		public virtual unsafe global::Java.Lang.String GeometryObject {
-			[Register ("getGeometryObject", "()Ljava/lang/String;", "GetGetGeometryObjectHandler")]
+		public virtual unsafe global::Android.Runtime.JavaList<global::Android.Gms.Maps.Model.LatLng> GeometryObject {
+			[Register ("getGeometryObject", "()Ljava/util/List;", "GetGetGeometryObjectHandler")]
 			get {
-				const string __id = "getGeometryObject.()Ljava/lang/String;";
+				const string __id = "getGeometryObject.()Ljava/util/List;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Java.Lang.String> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Android.Runtime.JavaList<global::Android.Gms.Maps.Model.LatLng>> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

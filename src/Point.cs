@@ -85,9 +85,9 @@ namespace Android.Gms.Maps.Utils.Data
 		}
 
 		public virtual unsafe Java.Lang.Object GeometryObject {
-			[Register ("getGeometryObject", "()Ljava/util/ArrayList;", "GetGetGeometryObjectHandler")]
+			[Register ("getGeometryObject", "()Lcom/google/android/gms/maps/model/LatLng;", "GetGetGeometryObjectHandler")]
 			get {
-				const string __id = "getGeometryObject.()Ljava/util/ArrayList;";
+				const string __id = "getGeometryObject.()Lcom/google/android/gms/maps/model/LatLng;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 					// TransferLocalRef hands the returned reference to the wrapper, which becomes
