@@ -73,7 +73,7 @@ namespace Android.Gms.Maps.Utils.Data
 			// If coordinates is null, a null Java reference is passed to the constructor. The
 			// existing handle is used directly, so there is no temporary local reference to
 			// delete.
-			__args [0] = new JniArgumentValue (coordinates == null ? IntPtr.Zero : ((global::Java.Lang.Object) coordinates).Handle);
+			__args [0] = new JniArgumentValue (coordinates == null ? IntPtr.Zero : coordinates.Handle);
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/google/android/gms/maps/model/LatLng;)V", GetType (), __args);
 			// The handle must be set before FinishCreateInstance, which runs the Java constructor
 			// on this peer.

@@ -199,7 +199,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson
                 // Room for the single argument, allocated on the stack for this call only.
                 JniArgumentValue* __args = stackalloc JniArgumentValue[1];
                 // A null style is sent as IntPtr.Zero, which Java receives as null.
-                __args[0] = new JniArgumentValue((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object)value).Handle);
+                __args[0] = new JniArgumentValue((value == null) ? IntPtr.Zero : value.Handle);
                 // A virtual call, so a Java subclass override of setLineStringStyle runs.
                 _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
                 // Keeps the style wrapper, and so its Java reference, alive until the Java call
@@ -312,7 +312,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson
                 const string __id = "setPointStyle.(Lcom/google/maps/android/data/geojson/GeoJsonPointStyle;)V";
                 JniArgumentValue* __args = stackalloc JniArgumentValue[1];
                 // A null point style is passed to Java as null.
-                __args[0] = new JniArgumentValue((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object)value).Handle);
+                __args[0] = new JniArgumentValue((value == null) ? IntPtr.Zero : value.Handle);
                 _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
                 // Keeps the style wrapper reachable until Java has finished with its handle.
                 global::System.GC.KeepAlive(value);
@@ -421,7 +421,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson
                 // One argument slot for the new polygon style.
                 JniArgumentValue* __args = stackalloc JniArgumentValue[1];
                 // A null polygon style becomes IntPtr.Zero, so Java receives null.
-                __args[0] = new JniArgumentValue((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object)value).Handle);
+                __args[0] = new JniArgumentValue((value == null) ? IntPtr.Zero : value.Handle);
                 _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
                 // Holds the style wrapper until the call returns so its handle stays valid.
                 global::System.GC.KeepAlive(value);
@@ -490,11 +490,11 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson
                 __args [1] = new JniArgumentValue (native_id);
                 __args [2] = new JniArgumentValue (native_properties);
                 // A null bounding box is passed as null as well.
-                __args [3] = new JniArgumentValue ((boundingBox == null) ? IntPtr.Zero : ((global::Java.Lang.Object) boundingBox).Handle);
+                __args [3] = new JniArgumentValue ((boundingBox == null) ? IntPtr.Zero : boundingBox.Handle);
                 // Uses the runtime type of this, so a managed subclass gets its own Java class.
                 // For such a subclass the Java object is allocated here and its constructor runs
                 // in FinishCreateInstance.
-                var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+                var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
                 // Attaching the handle between the two steps means calls from Java during
                 // construction already find this wrapper.
                 SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
@@ -608,9 +608,9 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson
             const string __id = "update.(Ljava/util/Observable;Ljava/lang/Object;)V";
             JniArgumentValue* __args = stackalloc JniArgumentValue [2];
             // A null observable reaches Java as null.
-            __args [0] = new JniArgumentValue ((observable == null) ? IntPtr.Zero : ((global::Java.Lang.Object) observable).Handle);
+            __args [0] = new JniArgumentValue ((observable == null) ? IntPtr.Zero : observable.Handle);
             // A null data value reaches Java as null too.
-            __args [1] = new JniArgumentValue ((data == null) ? IntPtr.Zero : ((global::Java.Lang.Object) data).Handle);
+            __args [1] = new JniArgumentValue ((data == null) ? IntPtr.Zero : data.Handle);
             // A virtual call, so a Java subclass override of update runs.
             _members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
             // Both wrappers are kept alive until the Java call has returned.

@@ -85,7 +85,7 @@ namespace Android.Gms.Maps.Utils.Data.GeoJson
                 __args [0] = new JniArgumentValue (native_geometries);
                 // Creates the Java object for the runtime type of this. The handle is attached
                 // before FinishCreateInstance completes construction.
-                var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+                var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
                 SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance (__id, this, __args);
             } finally {
